@@ -8,6 +8,12 @@ namespace IXRIRIO.CDTM3730_3
 {
     #region COM Object Interfaces
 
+    [ComVisible(true)]
+    public interface _CDTM3730_3 { }
+
+    [ComVisible(true)]
+    public interface _CDtmGUIControl { }
+
     /// <summary>
     /// The Guid and ProgId are the registry identity of this DTM; changing either breaks projects
     /// that reference it.
