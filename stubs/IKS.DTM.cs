@@ -29,20 +29,16 @@ namespace IKS.DTM.DeviceDTM.Business
 
     public class CHartDtmDataModel : CDtmDataModel
     {
-        public CHartDtmDataModel(CRTContext aRtContext) { RtContext = aRtContext; }
-
-        public CRTContext RtContext { get; private set; }
+        public CHartDtmDataModel(CRTContext aRtContext) { }
     }
 
     public abstract class CDeviceDtm
     {
         protected CDeviceDtm(CDtmContext aContext, string aInstallationPath)
         {
-            Context = aContext;
             InstallationPath = aInstallationPath;
         }
 
-        public CDtmContext Context { get; private set; }
         public string InstallationPath { get; private set; }
         public CDtmDataModel DataModel { get; private set; }
 
